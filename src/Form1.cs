@@ -213,7 +213,7 @@ namespace HandReview
             MatchCollection matches = actionRE.Matches(rt.Text);
             foreach (Match match in matches) {
                 rt.Select(match.Index, match.Length);
-                Font boldFont = new Font(rt.SelectionFont, FontStyle.Bold);
+                Font boldFont = new Font(rt.SelectionFont ?? rt.Font, FontStyle.Bold);
                 rt.SelectionFont = boldFont;
             }
         }
@@ -236,7 +236,7 @@ namespace HandReview
             Regex r = new Regex(@"\b([0-9AKQJT])" + suite + @"\b");
             Match m = r.Match(rt.Text);
             if (m.Success) {
-                rt.Rtf = r.Replace(rt.Rtf, "$1" + symbol);
+                rt.Rtf = r.Replace(rt.Rtf, "$1\\'" + ((int)symbol[0]).ToString("x2"));
             }
         }
 
