@@ -467,7 +467,7 @@ namespace HandReview
                 // For each hand: the hand key in bold, then its saved content, then blank lines to
                 // separate it from the next hand.
                 temp.Rtf = changedHands[hand];
-                temp.SelectAll();
+                temp.Select(0, temp.Text.Length);
                 this.addBoldTextToRtfBox(rt, hand + Environment.NewLine);
                 this.addRtfToRtfBox(rt, temp.SelectedRtf );
 				this.addTextToRtfBox(rt, Environment.NewLine + Environment.NewLine);
@@ -545,6 +545,7 @@ namespace HandReview
             fileWriter.Close();
             HandReplayRichTextBox.Text = "Done writing " + filename + ".";
             Enabled = true;
+            HandReplayRichTextBox.Focus();
         }
 
         private string readAndRenumberHands(List<string> villians, string hero)
