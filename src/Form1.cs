@@ -94,7 +94,7 @@ namespace HandReview
         private void openHistoryFile(string fileName)
         {
 
-            FileStream fstreamHist = new FileStream(fileName, FileMode.Open);
+            FileStream fstreamHist = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
             this.parser = new HistoryParser(fstreamHist);
 
