@@ -195,8 +195,7 @@ namespace HandReview
             ch = addActionIfMissing("** Dealing Turn **", ch );
             ch = addActionIfMissing("** Dealing River **", ch );
 
-            // The sentinel is appended if absent, and HistoryParser's getNextHand reads until a
-            // line equal to it.
+            // The sentinel is appended if absent, and getRiver reads up to it.
             ch = addActionIfMissing("Game #<do not remove this line!> starts.", ch);
            
             //Strip the stack balances out of the downcards dealt lines
@@ -253,9 +252,10 @@ namespace HandReview
 
         private string getRiver()
         {
-            // Singleline lets ".*" run to the end of the hand, so the loop below trims everything
-            // from the first showdown or win line onward.
-            Regex reRiver = new Regex("Dealing River \\*\\*(.*)", RegexOptions.Compiled | RegexOptions.Singleline);
+            // Singleline lets ".*" run up to the sentinel that cleanRawHistory appends, so a hand
+            // that ended early has an empty river; the loop below trims everything from the first
+            // showdown or win line onward.
+            Regex reRiver = new Regex("Dealing River \\*\\*(.*)Game #<do not remove this line!> starts.", RegexOptions.Compiled | RegexOptions.Singleline);
             string riverLines = ReturnMatchesAsString(reRiver, false);
 
             //there may be a lot of crap at the end of this that is not betting

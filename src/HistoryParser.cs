@@ -89,7 +89,11 @@ namespace HandReview
             }
             rawHand = string.Empty;
             string[] handArray = HandArray;
-            Array.Sort(handArray);
+            // In file order, so the next key is the next hand in the file whatever the numbers' lengths.
+            Array.Sort(handArray, delegate(string a, string b)
+            {
+                return ((long)handLocationsInFile[a]).CompareTo((long)handLocationsInFile[b]);
+            });
             long start = 0;
             long end = 0;
             for (int x = 0; x < handArray.Length; x++)
@@ -99,8 +103,7 @@ namespace HandReview
                     start = (long)handLocationsInFile[index];
                     if (x < handArray.Length -1)
                     {
-                        // The end offset is the start of the next key in sorted order, which is
-                        // only the next hand in the file if file order matches that sort.
+                        // The end offset is the start of the next hand in the file.
                         end = (long)handLocationsInFile[handArray[x + 1]];
                     }
                 }
@@ -148,6 +151,12 @@ namespace HandReview
             Regex hand = new Regex(gameRE);
             long position = 0;
             bool okcancel = false;
+            // A line ends in CRLF, or in LF alone where the file's first line does.
+            int last = -1, next;
+            while ((next = fs.ReadByte()) != -1 && next != '\n')
+                last = next;
+            int newline = last == '\r' ? 2 : 1;
+            fs.Seek(0, System.IO.SeekOrigin.Begin);
 
             string line = string.Empty;
             while (sr.Peek() != -1)
@@ -167,9 +176,8 @@ namespace HandReview
                     }
                     handLocationsInFile.Add(m.Groups[1].Value.ToString(), position);
                 }
-                // Offsets assume one-byte characters and CRLF endings; other text makes later
-                // offsets drift by one per line or per multibyte character.
-                position = position + line.Length + 2;
+                // Offsets assume one-byte characters; a multibyte character makes later offsets drift.
+                position = position + line.Length + newline;
             }
         } 
 

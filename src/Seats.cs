@@ -5,7 +5,8 @@ namespace HandReview
 {
     public class Seats
     {
-        private string[] seats = new string[10];
+        // "" marks an empty seat, so a seat that is never loaded starts empty.
+        private string[] seats = { "", "", "", "", "", "", "", "", "", "" };
         private int index = 0;
         private int button = 0;
 
@@ -63,8 +64,7 @@ namespace HandReview
             {
                 index = 0;
             }
-            // Every seat must hold a non-null string; with all seats empty this recursion never
-            // ends.
+            // With all seats empty this recursion never ends.
             if (seats[index] != "")
             {
                 return seats[index];

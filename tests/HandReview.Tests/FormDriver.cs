@@ -16,6 +16,14 @@ namespace HandReview.Tests
         public static readonly string SamplePath = Path.Combine(
             AppDomain.CurrentDomain.BaseDirectory, "SampleHistory.txt");
 
+        /** A copy of the sample with one text replaced throughout, beside it in the test's folder */
+        public static string SampleWith(string text, string replacement)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample-" + Guid.NewGuid() + ".txt");
+            File.WriteAllText(path, File.ReadAllText(SamplePath).Replace(text, replacement));
+            return path;
+        }
+
         public static void OnUiThread(Action body)
         {
             Exception error = null;
