@@ -36,6 +36,10 @@ namespace HandReview
             InitializeComponent();
             saveFileToolStripMenuItem.Enabled = false;
             this.createanonamizedHistoryFileToolStripMenuItem.Enabled = false;
+            // Until a file is open there is no hand for these to act on.
+            LastHand.Enabled = LastAction.Enabled = PlayPause.Enabled = NextAction.Enabled = false;
+            HandReplayRichTextBox.Enabled = HoleCardsRtf.Enabled = false;
+            copyToolStripMenuItem.Enabled = contextMenuStrip1.Enabled = false;
         }
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -109,6 +113,9 @@ namespace HandReview
 
             this.saveFileToolStripMenuItem.Enabled = true;
             this.createanonamizedHistoryFileToolStripMenuItem.Enabled = true;
+            LastHand.Enabled = LastAction.Enabled = PlayPause.Enabled = NextAction.Enabled = true;
+            HandReplayRichTextBox.Enabled = HoleCardsRtf.Enabled = true;
+            copyToolStripMenuItem.Enabled = contextMenuStrip1.Enabled = true;
         }
 
         private void LastHand_Click(object sender, EventArgs e) {
@@ -209,7 +216,7 @@ namespace HandReview
 
         private void paintHero(RichTextBox rt) {
             // This bolds "name(Hero)" and the text after it, up to the next comma or "[".
-            Regex actionRE = new Regex(@"\b\w+\(" + hand.Hero + @"\)[^,\[]*");
+            Regex actionRE = new Regex(@"\b\w+\(" + Regex.Escape(hand.Hero) + @"\)[^,\[]*");
             MatchCollection matches = actionRE.Matches(rt.Text);
             foreach (Match match in matches) {
                 rt.Select(match.Index, match.Length);
@@ -615,8 +622,12 @@ namespace HandReview
 
         private void copyToClipBoard()
         {
-            Clipboard.Clear();
-            Clipboard.SetText(HandReplayRichTextBox.SelectedText, TextDataFormat.Text);
+            // With nothing selected the clipboard is left as it is, since SetText refuses empty text.
+            if (HandReplayRichTextBox.SelectionLength > 0)
+            {
+                Clipboard.Clear();
+                Clipboard.SetText(HandReplayRichTextBox.SelectedText, TextDataFormat.Text);
+            }
         }
 
         private void CopyToolStripMenuItem3Click(object sender, EventArgs e)

@@ -12,7 +12,12 @@ namespace HandReview.Tests
         {
             OnUiThread(delegate
             {
-                Form1 form = OpenSample();
+                // Before a file is open the replay buttons have no hand to act on.
+                Form1 form = new Form1();
+                form.Show();
+                Click(form, "NextAction");
+                Click(form, "LastHand");
+                Call(form, "openHistoryFile", SamplePath);
                 CheckedListBox list = Field<CheckedListBox>(form, "HandList");
 
                 Assert.Equal(new[] { "1000000101", "1000000102", "1000000103" }, list.Items.Cast<string>());

@@ -129,6 +129,11 @@ namespace HandReview.Tests
                 replay.Select(0, 26);
                 Field<ToolStripMenuItem>(form, "copyToolStripMenuItem2").PerformClick();
                 Assert.Equal("Total number of players : ", Clipboard.GetText());
+
+                // With nothing selected, Copy leaves the clipboard as it was.
+                replay.Select(0, 0);
+                Field<ToolStripMenuItem>(form, "copyToolStripMenuItem2").PerformClick();
+                Assert.Equal("Total number of players : ", Clipboard.GetText());
                 form.Close();
             });
         }

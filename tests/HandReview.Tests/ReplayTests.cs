@@ -62,6 +62,10 @@ namespace HandReview.Tests
 
                 Assert.Equal("frank: A© K¨", Field<RichTextBox>(form, "HoleCardsRtf").Text.TrimEnd());
                 Assert.Contains("[  A© K¨ ]", Replay(form));
+
+                // A hero whose name holds a parenthesis is shown all the same.
+                Call(form, "openHistoryFile", SampleWith("frank", "fr(ank"));
+                Assert.Equal("fr(ank: A© K¨", Field<RichTextBox>(form, "HoleCardsRtf").Text.TrimEnd());
                 form.Close();
             });
         }
