@@ -103,6 +103,9 @@ namespace HandReview
             this.parser = new HistoryParser(fstreamHist);
 
             HandList.Items.Clear();
+            // Notes belong to the hands of the file they were typed on.
+            changedHands.Clear();
+            dirty = false;
             foreach (string hand in parser.HandArray)
             {
                 HandList.Items.Add(hand);
@@ -321,8 +324,8 @@ namespace HandReview
         private void addTextToRtfBox(RichTextBox rt, string add) {
             // Evaluate whether to add newline or not
 
-            rt.Select(rt.Text.Length, 1);
-            if (rt.SelectedText != "\n" || rt.SelectedText != "\r")
+            rt.Select(Math.Max(rt.Text.Length - 1, 0), 1);
+            if (rt.SelectedText != "\n" && rt.SelectedText != "\r")
             {
                 add = Environment.NewLine + add;
             }
@@ -337,8 +340,8 @@ namespace HandReview
         private void addBoldTextToRtfBox(RichTextBox rt, string add) {
             // Evaluate whether to add newline or not
 
-            rt.Select(rt.Text.Length, 1);
-            if (rt.SelectedText != "\n" || rt.SelectedText != "\r")
+            rt.Select(Math.Max(rt.Text.Length - 1, 0), 1);
+            if (rt.SelectedText != "\n" && rt.SelectedText != "\r")
             {
                 add = Environment.NewLine + add;
             }
