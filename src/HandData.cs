@@ -98,7 +98,7 @@ namespace HandReview
         /// Matches the header line that starts a hand, including the literal sentinel line that
         /// cleanRawHistory appends.
         /// </summary>
-        System.Text.RegularExpressions.Regex gameStartTag = new System.Text.RegularExpressions.Regex("Game #[\\d\\w ><!]+ starts.", RegexOptions.Compiled);
+        Regex gameStartTag = new Regex("Game #[\\d\\w ><!]+ starts.", RegexOptions.Compiled);
 
         /** constructor parses the history into chunks that can be served in sequence
          * by ReturnNextTurn()*/
@@ -319,8 +319,8 @@ namespace HandReview
         {
             // If several lines match, the names are concatenated; with none, hero is an empty
             // string.
-            Regex rePosters = new Regex("Dealt to ([^ ]+) \\[");
-            return ReturnMatchesAsString(rePosters);
+            Regex reHero = new Regex("Dealt to ([^ ]+) \\[");
+            return ReturnMatchesAsString(reHero);
         }
 
         private string positionizeNames()

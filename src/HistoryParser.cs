@@ -34,7 +34,7 @@ namespace HandReview
             {
                 ArrayList al = new ArrayList();
                 foreach (object o in handLocationsInFile.Keys)
-                    al.Add((string)o);
+                    al.Add(o);
                 string[] handArray = new string[al.Count];
                 al.CopyTo(handArray);
                 // Keys are sorted as strings, so numbers of different lengths sort lexically, for
@@ -122,10 +122,9 @@ namespace HandReview
             else
             {
                 //read the hand as raw bytes between the two offsets
-                byte[] bytes = new byte[end - start];
                 // The cast limits a single hand to int range; ASCII decoding turns non-ASCII bytes
                 // into '?'.
-                bytes = br.ReadBytes((int)(end - start));
+                byte[] bytes = br.ReadBytes((int)(end - start));
                 System.Text.ASCIIEncoding aencode = new System.Text.ASCIIEncoding();
                 rawHand = aencode.GetString(bytes);
             }
@@ -165,7 +164,7 @@ namespace HandReview
                 Match m = hand.Match(line);
                 if (m.Success)
                 {
-                    string data = string.Format("{0}, {1} ", m.Groups[1].Value.ToString(), position);
+                    string data = string.Format("{0}, {1} ", m.Groups[1].Value, position);
                     if (okcancel)
                     {
                         DialogResult result = MessageBox.Show(data, "debug", MessageBoxButtons.OKCancel);
@@ -174,7 +173,7 @@ namespace HandReview
                             okcancel = false;
                         }
                     }
-                    handLocationsInFile.Add(m.Groups[1].Value.ToString(), position);
+                    handLocationsInFile.Add(m.Groups[1].Value, position);
                 }
                 // Offsets assume one-byte characters; a multibyte character makes later offsets drift.
                 position = position + line.Length + newline;
