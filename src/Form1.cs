@@ -219,8 +219,8 @@ namespace HandReview
 
         private void paintHero(RichTextBox rt) {
             // This bolds "name(Hero)" and the text after it, up to the next comma or "[".
-            Regex actionRE = new Regex(@"\b\w+\(" + Regex.Escape(hand.Hero) + @"\)[^,\[]*");
-            MatchCollection matches = actionRE.Matches(rt.Text);
+            Regex heroRE = new Regex(@"\b\w+\(" + Regex.Escape(hand.Hero) + @"\)[^,\[]*");
+            MatchCollection matches = heroRE.Matches(rt.Text);
             foreach (Match match in matches) {
                 rt.Select(match.Index, match.Length);
                 Font boldFont = new Font(rt.SelectionFont ?? rt.Font, FontStyle.Bold);
@@ -281,9 +281,7 @@ namespace HandReview
             for (int i = 0; i < rt.Text.Length; i++)
             {
                 rt.Select(i, 1);
-                string selec = rt.SelectedText;
-
-                switch (selec)
+                switch (rt.SelectedText)
                 {
                     // Red and black suits differ only in colour. Every suit symbol gets the Symbol
                     // font so the mapped character draws as a suit.
@@ -483,15 +481,15 @@ namespace HandReview
 				this.addTextToRtfBox(rt, Environment.NewLine + Environment.NewLine);
             }
 
-            SaveFileDialog searchFileDialog = new SaveFileDialog();
-            searchFileDialog.Filter = "Rich Text Files (*.rtf)|*.RTF";
-            searchFileDialog.AddExtension = true;
-            searchFileDialog.DefaultExt = ".rtf";
-            searchFileDialog.CheckPathExists = true;
-            searchFileDialog.InitialDirectory = Application.StartupPath;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Rich Text Files (*.rtf)|*.RTF";
+            saveFileDialog.AddExtension = true;
+            saveFileDialog.DefaultExt = ".rtf";
+            saveFileDialog.CheckPathExists = true;
+            saveFileDialog.InitialDirectory = Application.StartupPath;
             
-            if (searchFileDialog.ShowDialog() == DialogResult.OK) {
-                rt.SaveFile(searchFileDialog.FileName);
+            if (saveFileDialog.ShowDialog() == DialogResult.OK) {
+                rt.SaveFile(saveFileDialog.FileName);
             }
         }
 
@@ -540,7 +538,7 @@ namespace HandReview
                 }
                 else
                 {
-                    filteredHistory = r.Replace(filteredHistory, "Hero");
+                    filteredHistory = r.Replace(filteredHistory, HeroString);
                 }
                 villianCount++;
             }
@@ -548,10 +546,10 @@ namespace HandReview
             contextMenuStrip1.Text = "Writing File.";
             FileStream fileWriter = new FileStream(filename, FileMode.Create);
             // Encoding.ASCII writes any character outside ASCII as "?".
-            StreamWriter streamWriterWriter = new StreamWriter(fileWriter, Encoding.ASCII);
+            StreamWriter streamWriter = new StreamWriter(fileWriter, Encoding.ASCII);
 
-            streamWriterWriter.Write(filteredHistory);
-            streamWriterWriter.Close();
+            streamWriter.Write(filteredHistory);
+            streamWriter.Close();
             fileWriter.Close();
             HandReplayRichTextBox.Text = "Done writing " + filename + ".";
             Enabled = true;
@@ -563,17 +561,17 @@ namespace HandReview
             StringBuilder builder = new StringBuilder();
             
             int handNumber = 1;
-            foreach (HandData deck in parser) {
+            foreach (HandData handData in parser) {
 
                 // Generate a list of all villians in the current file
                 // note: assumed >= 2 villians
                 for (int i = 1; i < 11; i++) {
-                    string player = deck.returnPlayerInSeat(i);
+                    string player = handData.returnPlayerInSeat(i);
                     // One line is appended per seat, so the box shows the file's hand numbers as
                     // progress.
-                    addTextToRtfBox(HandReplayRichTextBox, deck.HandNumber);
-                    if (hero == "" && deck.Hero != "") {
-                        hero = deck.Hero;
+                    addTextToRtfBox(HandReplayRichTextBox, handData.HandNumber);
+                    if (hero == "" && handData.Hero != "") {
+                        hero = handData.Hero;
                     }
 
                     listAdd(villians, player);
@@ -582,7 +580,7 @@ namespace HandReview
                 string newHandNumber = string.Format("{0:0000000000}", handNumber);
                 // Every occurrence of the original number in the raw text is replaced, not only
                 // the one in the header.
-                string newHand = deck.Rawhistory.Replace(deck.HandNumber, newHandNumber);
+                string newHand = handData.Rawhistory.Replace(handData.HandNumber, newHandNumber);
                 builder.Append(newHand);
                 handNumber++;
             }
