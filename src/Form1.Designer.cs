@@ -290,7 +290,7 @@ namespace HandReview
             this.HoleCardsRtf.Size = new System.Drawing.Size(102, 28);
             this.HoleCardsRtf.TabIndex = 13;
             this.HoleCardsRtf.Text = "";
-            this.HoleCardsRtf.TextChanged += new System.EventHandler(this.HoleCardsTextBox1_TextChanged);
+            this.HoleCardsRtf.TextChanged += new System.EventHandler(this.HoleCardsRtf_TextChanged);
             // 
             // contextMenuStrip2
             // 

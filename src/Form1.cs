@@ -179,7 +179,7 @@ namespace HandReview
             HandReplayRichTextBox.Text = hand.ReturnNextTurn();
         }
 
-        private void HoleCardsTextBox1_TextChanged(object sender, EventArgs e) {
+        private void HoleCardsRtf_TextChanged(object sender, EventArgs e) {
             colorCardsInRTF(HoleCardsRtf);
         }
 
